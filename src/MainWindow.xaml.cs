@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
@@ -11,6 +12,12 @@ namespace GetcodePA
 {
     public partial class MainWindow : Window
     {
+        public MainWindow()
+        {
+            InitializeComponent();
+            dataGrid.ItemsSource = new ObservableCollection<PhoneData>();
+        }
+
         /// <summary>
         /// One table row per phone number; only ReloadApiResponse raises change notifications.
         /// </summary>
