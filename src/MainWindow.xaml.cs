@@ -19,7 +19,8 @@ namespace GetcodePA
         }
 
         /// <summary>
-        /// One table row per phone number; only ReloadApiResponse raises change notifications.
+        /// One table row per phone number; only ReloadApiResponse raises change notifications,
+        /// for itself and for the ApiResponse it rewrites.
         /// </summary>
         public class PhoneData : INotifyPropertyChanged
         {
@@ -56,6 +57,7 @@ namespace GetcodePA
                 // Built from the reload value, not the old ApiResponse, so suffixes never stack:
                 // "OK" gives "OK - Done Reload SMS".
                 ApiResponse = ReloadApiResponse + " - Done Reload SMS";
+                OnPropertyChanged(nameof(ApiResponse));
             }
         }
 
